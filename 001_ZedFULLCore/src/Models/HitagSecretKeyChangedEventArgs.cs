@@ -1,0 +1,19 @@
+using System;
+
+namespace ZedFULL.Core.Models
+{
+    /// <summary>
+    /// Carries the previous and new secret key strings for a Hitag key change.
+    /// </summary>
+    public class HitagSecretKeyChangedEventArgs:EventArgs
+    {
+        public string OldSecret { get; set; }
+        public string NewSecret { get; set; }
+        public HitagSecretKeyChangedEventArgs(string oldSecret, string newScret)
+        {
+            this.OldSecret = oldSecret;
+            this.NewSecret = newScret;
+        }
+
+    }
+}
