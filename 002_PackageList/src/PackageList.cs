@@ -8,6 +8,281 @@ namespace PackageList
 	using System;
 
 	/// <summary>
+	/// LINQ to SQL context of database MELSAREL_Automation. The parameterless constructor takes the
+	/// connection string from the settings; callers may replace it before the first query.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="MELSAREL_Automation")]
+	public partial class DataClasses1DataContext : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public DataClasses1DataContext() : 
+				base(global::PackageList.Properties.Settings.Default.MELSAREL_AutomationConnectionString, mappingSource)
+		{
+		}
+		
+		public System.Data.Linq.Table<Package_Form> Package_Forms
+		{
+			get
+			{
+				return this.GetTable<Package_Form>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Package_Form_Plus> Package_Form_Plus
+		{
+			get
+			{
+				return this.GetTable<Package_Form_Plus>();
+			}
+		}
+		
+		public System.Data.Linq.Table<Package_Group> Package_Groups
+		{
+			get
+			{
+				return this.GetTable<Package_Group>();
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Entity for dbo.Package_Form, with the columns that the package lists read. It tracks changes
+	/// the same way as Package_Form_Plus.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.Package_Form")]
+	public class Package_Form : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private System.Nullable<int> _BitOrder;
+		
+		private System.Nullable<int> _ByteOrder;
+		
+		private System.Nullable<int> _GenBitOrder;
+		
+		private string _PackageCode;
+		
+		private string _ModuleName;
+		
+		private System.Nullable<bool> _IsCreditOrLifs;
+		
+		private System.Nullable<bool> _IsStandard;
+		
+		private System.Nullable<bool> _Enable;
+		
+		private System.Nullable<int> _PackageGroupID;
+		
+		private System.Nullable<int> _Credit;
+		
+		public Package_Form()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BitOrder", DbType="Int")]
+		public System.Nullable<int> BitOrder
+		{
+			get
+			{
+				return this._BitOrder;
+			}
+			set
+			{
+				if ((this._BitOrder != value))
+				{
+					this.SendPropertyChanging();
+					this._BitOrder = value;
+					this.SendPropertyChanged("BitOrder");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ByteOrder", DbType="Int")]
+		public System.Nullable<int> ByteOrder
+		{
+			get
+			{
+				return this._ByteOrder;
+			}
+			set
+			{
+				if ((this._ByteOrder != value))
+				{
+					this.SendPropertyChanging();
+					this._ByteOrder = value;
+					this.SendPropertyChanged("ByteOrder");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_GenBitOrder", DbType="Int")]
+		public System.Nullable<int> GenBitOrder
+		{
+			get
+			{
+				return this._GenBitOrder;
+			}
+			set
+			{
+				if ((this._GenBitOrder != value))
+				{
+					this.SendPropertyChanging();
+					this._GenBitOrder = value;
+					this.SendPropertyChanged("GenBitOrder");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PackageCode", DbType="VarChar(150)")]
+		public string PackageCode
+		{
+			get
+			{
+				return this._PackageCode;
+			}
+			set
+			{
+				if ((this._PackageCode != value))
+				{
+					this.SendPropertyChanging();
+					this._PackageCode = value;
+					this.SendPropertyChanged("PackageCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ModuleName", DbType="VarChar(50)")]
+		public string ModuleName
+		{
+			get
+			{
+				return this._ModuleName;
+			}
+			set
+			{
+				if ((this._ModuleName != value))
+				{
+					this.SendPropertyChanging();
+					this._ModuleName = value;
+					this.SendPropertyChanged("ModuleName");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsCreditOrLifs", DbType="Bit")]
+		public System.Nullable<bool> IsCreditOrLifs
+		{
+			get
+			{
+				return this._IsCreditOrLifs;
+			}
+			set
+			{
+				if ((this._IsCreditOrLifs != value))
+				{
+					this.SendPropertyChanging();
+					this._IsCreditOrLifs = value;
+					this.SendPropertyChanged("IsCreditOrLifs");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_IsStandard", DbType="Bit")]
+		public System.Nullable<bool> IsStandard
+		{
+			get
+			{
+				return this._IsStandard;
+			}
+			set
+			{
+				if ((this._IsStandard != value))
+				{
+					this.SendPropertyChanging();
+					this._IsStandard = value;
+					this.SendPropertyChanged("IsStandard");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Enable", DbType="Bit")]
+		public System.Nullable<bool> Enable
+		{
+			get
+			{
+				return this._Enable;
+			}
+			set
+			{
+				if ((this._Enable != value))
+				{
+					this.SendPropertyChanging();
+					this._Enable = value;
+					this.SendPropertyChanged("Enable");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PackageGroupID", DbType="Int")]
+		public System.Nullable<int> PackageGroupID
+		{
+			get
+			{
+				return this._PackageGroupID;
+			}
+			set
+			{
+				if ((this._PackageGroupID != value))
+				{
+					this.SendPropertyChanging();
+					this._PackageGroupID = value;
+					this.SendPropertyChanged("PackageGroupID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Credit", DbType="Int")]
+		public System.Nullable<int> Credit
+		{
+			get
+			{
+				return this._Credit;
+			}
+			set
+			{
+				if ((this._Credit != value))
+				{
+					this.SendPropertyChanging();
+					this._Credit = value;
+					this.SendPropertyChanged("Credit");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	/// <summary>
 	/// Entity for dbo.Package_Form_Plus. It implements both notification interfaces so the
 	/// DataContext is told of each edit instead of comparing full copies of every loaded row.
 	/// </summary>

@@ -139,8 +139,6 @@ namespace ZedFULL.Core.Models
         public CoreResult SecretKeySet(string secretKey)
         {
             CoreResult result = new CoreResult { IsSuccess = false, Message = "Secret Set Unsuccess." };
-            string oldKey = SecretKey;
-            string newKey = secretKey;
             try
             {
                 SecretKey = secretKey;
@@ -151,13 +149,7 @@ namespace ZedFULL.Core.Models
             {
                 return result;
             }
-            // The key setter has already raised SecretChanged by this point. This block raises it
-            // again for the same change.
-            if (SecretChanged == null) return result;
-            if (oldKey == newKey) return result;
-
-            var hitagSecretKeyChanged = new HitagSecretKeyChangedEventArgs(oldKey, newKey);
-            SecretChanged(this, hitagSecretKeyChanged);
+            // The key setter raises SecretChanged, once for each change.
             return result;
         }
     }
@@ -169,10 +161,12 @@ namespace ZedFULL.Core.Models
         public event HitagEepromDataChangedHandler EepromDataChanged;
 
         /// <summary>
-        /// DataBytes stays null here, so a later copy fails and the error is returned as the
-        /// message.
+        /// Starts with the 512-byte image that HitagEepromDataSet allows for.
         /// </summary>
-        public HitagEeprom() { }
+        public HitagEeprom()
+        {
+            DataBytes = new byte[512];
+        }
 
         public HitagEeprom(byte[] dataBytes)
         {
@@ -229,7 +223,7 @@ namespace ZedFULL.Core.Models
       public byte[] User3 { get; set; }
       public byte[] User4 { get; set; }
       /// <summary>
-      /// Six key bytes. Isk2 is not allocated, unlike the other 4-byte fields.
+      /// Six key bytes. Every 4-byte field is allocated by the constructor.
       /// </summary>
       public byte[] SecretKey { get; set; }
       public List<Xmacfg> Xmacfg { get; set; }
@@ -244,6 +238,7 @@ namespace ZedFULL.Core.Models
          Ide = new byte[4];
          Isk0 = new byte[4];
          Isk1= new byte[4];
+         Isk2 = new byte[4];
          Tmcf = new byte[4];
          User1 = new byte[4];
          User2 = new byte[4];

@@ -15,4 +15,5 @@ namespace ZedFULL.Core.Models
             this.NewData = newData;
         }
     }
+    public delegate void HitagEepromDataChangedHandler(object sender, HitagEepromChangedEventArgs e);
 }

@@ -16,4 +16,5 @@ namespace ZedFULL.Core.Models
         }
 
     }
+    public delegate void HitagSecretKeyChangedHandler(object sender, HitagSecretKeyChangedEventArgs e);
 }

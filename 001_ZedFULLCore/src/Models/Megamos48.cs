@@ -32,22 +32,22 @@ namespace ZedFULL.Core.Models
         public bool Lock
         {
             get { return _lock; }
-            // Without a LockChanged subscriber nothing changes. The value is only applied when
-            // ChangeLockStatus is set, and each assignment resets it.
+            // The value is only applied when ChangeLockStatus is set, and each assignment resets it.
+            // LockChanged, when subscribed, carries the old and the new lock state.
             set
             {
                 bool oldLock = _lock;
-
-                if (LockChanged == null) return;
-                Megamos48LockChangedEventArgs megamos48LockChanged=new Megamos48LockChangedEventArgs(oldLock, Lock);
 
                 if (ChangeLockStatus)
                 {
                     _lock = value;
                 }
+                ChangeLockStatus = false;
+
+                if (LockChanged == null) return;
+                Megamos48LockChangedEventArgs megamos48LockChanged=new Megamos48LockChangedEventArgs(oldLock, Lock);
 
                 LockChanged(this, megamos48LockChanged);
-                ChangeLockStatus = false;
             }
         }
 

@@ -15,4 +15,5 @@ namespace ZedFULL.Core.Models
             this.NewValue = newValue;
         }
     }
+    public delegate void Megamos48LockChangedHandler(object sender, Megamos48LockChangedEventArgs e);
 }

@@ -71,19 +71,19 @@ namespace ZedFULL.Core.Models
         {
             CoreResult result = new CoreResult { IsSuccess = false, Message = "" };
 
-            // Accepts index 512, which is one past the array. That write throws and is reported
-            // through the catch as a message.
-            if (index > 512)
+            // Rejects index 512 and above, past the end of the 512-byte image.
+            if (index >= 512)
             {
                 result.Message = "index Dizi Uzunluğundan Büyük Olamaz";
                 return result;
             }
 
-            // Unlike the range overload, this one does not refresh the base transponder data, only
-            // the decoded fields.
+            // Like the range overload, this one refreshes the base transponder data and the decoded
+            // fields.
             try
             {
                 EepromData[index] = value;
+                TransponderDataSet(Casts.ByteArray2HexString(EepromData, 0, 16));
                 Id = EepromData[23].ToString("X2") + EepromData[22].ToString("X2") +
                      EepromData[21].ToString("X2") + EepromData[20].ToString("X2");
 

@@ -61,6 +61,9 @@ namespace ZedFULL.Core.Models
                 Bwp = PcfData[8];
                 Rfb = PcfData[30];
                 Rlb = PcfData[31];
+
+                result.Message = "Pcf Data Değiştirildi";
+                result.IsSuccess = true;
             }
             catch (Exception ex) { result.Message = ex.Message; }
 

@@ -126,7 +126,7 @@ namespace ZedFULL.Core.Models
         }
         /// <summary>
         /// The lock byte is not part of the combined string. The string is resent only to raise the
-        /// change event, and the returned result is always the initial failure result.
+        /// change event, and success is reported once the byte is stored.
         /// </summary>
         public CoreResult Dst4DLockInfoSet(byte lockInfo)
         {
@@ -135,6 +135,8 @@ namespace ZedFULL.Core.Models
             {
                 PageLockInfo = lockInfo;
                 var question = TransponderDataSet(Page1 + Page2 + Page3 + Page4);
+                result.IsSuccess = true;
+                result.Message = "4D Lock Info Değiştirildi";
             }
             catch (Exception ex)
             {

@@ -31,8 +31,9 @@ namespace ZedFULL.Core.Models
             private set
             {
                 // Page 30 decides the mode: "0000" gives ModeUnknow, "4608" gives Mode80Bit, and
-                // any other value gives Mode80BitBasic. Mode is set before the field, so
-                // ModeChanged handlers still read the old Page30.
+                // any other value gives Mode80BitBasic. The field is stored first, so ModeChanged
+                // handlers read the new Page30.
+                _page30 = value;
                 if (!value.Equals("0000"))
                 {
                     Mode80Bit = (value.Equals("4608") ? TexasDst80BitMode.Mode80Bit : TexasDst80BitMode.Mode80BitBasic);
@@ -41,7 +42,6 @@ namespace ZedFULL.Core.Models
                 {
                     Mode80Bit = TexasDst80BitMode.ModeUnknow;
                 }
-                _page30 = value;
             }
         }
         public byte PageLockInfo2 { get; private set; }
@@ -89,8 +89,8 @@ namespace ZedFULL.Core.Models
         }
 
         /// <summary>
-        /// Writes the backing field for page 30 directly, so passing page30 here does not recompute
-        /// Mode80Bit or raise ModeChanged. Success is reported whatever TransponderDataSet returns.
+        /// Assigns page 30 through Page30, so Mode80Bit follows it and ModeChanged can fire. Success
+        /// is reported whatever TransponderDataSet returns.
         /// </summary>
         public CoreResult Texas4D80BitDataSet(string page1, string page2, string page3, string page4, string page6, string page7, string page8, string page9, string page10, string page11, string page12, string page29, string page30)
         {
@@ -109,7 +109,7 @@ namespace ZedFULL.Core.Models
                 Page11 = page11;
                 Page12 = page12;
                 Page29 = page29;
-                _page30 = page30;
+                Page30 = page30;
                 this.TransponderDataSet(Page1 + Page2 + Page3 + Page4);
                 result.IsSuccess = true;
                 result.Message = "DST 4D 80Bit Stored Data Set Success";
@@ -196,8 +196,8 @@ namespace ZedFULL.Core.Models
             return result;
         }
         /// <summary>
-        /// Only the lock byte changes. The string is resent to notify subscribers, and the result
-        /// always stays a failure.
+        /// Only the lock byte changes. The string is resent to notify subscribers, and success is
+        /// reported once the byte is stored.
         /// </summary>
         public CoreResult Dst4DLockInfo2Set(byte lockInfo)
         {
@@ -206,6 +206,8 @@ namespace ZedFULL.Core.Models
             {
                 PageLockInfo2 = lockInfo;
                 this.TransponderDataSet(Page1 + Page2 + Page3 + Page4);
+                result.IsSuccess = true;
+                result.Message = "4D Lock Info Değiştirildi";
             }
             catch (Exception ex)
             {
@@ -214,8 +216,7 @@ namespace ZedFULL.Core.Models
             return result;
         }
         /// <summary>
-        /// Same as the page-2 lock setter, but for the third lock byte. The result always stays a
-        /// failure.
+        /// Same as the page-2 lock setter, but for the third lock byte.
         /// </summary>
         public CoreResult Dst4DLockInfo3Set(byte lockInfo)
         {
@@ -224,6 +225,8 @@ namespace ZedFULL.Core.Models
             {
                 PageLockInfo3 = lockInfo;
                 this.TransponderDataSet(Page1 + Page2 + Page3 + Page4);
+                result.IsSuccess = true;
+                result.Message = "4D Lock Info Değiştirildi";
             }
             catch (Exception ex)
             {

@@ -14,4 +14,5 @@ namespace ZedFULL.Core.Models
             this.Mode80Bit = mode80Bit;
         }
     }
+    public delegate void Texas4D80BitModeChangedHandler(object sender, Texas4D80BitModeChangedEventArgs e);
 }

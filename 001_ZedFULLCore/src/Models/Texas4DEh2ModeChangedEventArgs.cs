@@ -16,4 +16,5 @@ namespace ZedFULL.Core.Models
             this.NewMode = newMode;
         }
     }
+    public delegate void Texas4DEh2ModeChangedHandler(object sender, Texas4DEh2ModeChangedEventArgs e);
 }
