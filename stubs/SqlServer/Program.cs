@@ -39,7 +39,7 @@ class TdsSession(TcpClient client, string pgConnectionString)
                 {
                     case 0x12: Send(PreLogin()); break;
                     case 0x10: Send(Login(msg)); break;
-                    case 0x01: Send(Execute(Encoding.Unicode.GetString(msg, AllHeaders(msg), msg.Length - AllHeaders(msg)), [], false)); break;
+                    case 0x01: int sqlAt = AllHeaders(msg); Send(Execute(Encoding.Unicode.GetString(msg, sqlAt, msg.Length - sqlAt), [], false)); break;
                     case 0x03: Send(Rpc(msg)); break;
                     case 0x06: var done = new Tokens(); done.Done(0xFD, 0x0020, 0); Send(done); break;
                 }
