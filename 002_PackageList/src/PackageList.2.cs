@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 
 namespace PackageList
@@ -18,8 +19,11 @@ namespace PackageList
         public PackageList(string serverIp)
         {
             // The connection string must be set before the first query, because LINQ to SQL opens
-            // the connection only when a query runs.
-            dtClass.Connection.ConnectionString = "Data Source=" + serverIp + ";Initial Catalog=MELSAREL_Automation;Persist Security Info=True;User ID=sa;Password=<password>";
+            // the connection only when a query runs. The login comes from the settings; the builder
+            // takes serverIp as the data source alone.
+            var connection = new SqlConnectionStringBuilder(Properties.Settings.Default.MELSAREL_AutomationConnectionString);
+            connection.DataSource = serverIp;
+            dtClass.Connection.ConnectionString = connection.ConnectionString;
             dtClass.GetChangeSet();
         }
 
@@ -85,6 +89,7 @@ namespace PackageList
                 if (form.IsCreditOrLifs == false) status = "PACKAGE";
                 if (form.IsStandard == true) status = "STANDARD";
                 if (form.Enable == false) enable = "PASSIVE";
+                if (form.PackageGroupID > 0) groupName = GetNameOfPackageGroup(form.PackageGroupID.GetValueOrDefault()).Replace("-", "_");
                 item.BitOrderID = form.BitOrder ?? 0;
                 item.ByteOrderID = form.ByteOrder ?? 0;
                 item.OrderID = form.GenBitOrder ?? 0;
@@ -127,6 +132,7 @@ namespace PackageList
                 if (form.IsCreditOrLifs == false) status = "PACKAGE";
                 if (form.IsStandard == true) status = "STANDARD";
                 if (form.Enable == false) enable = "PASSIVE";
+                if (form.PackageGroupID > 0) groupName = GetNameOfPackageGroup(form.PackageGroupID.GetValueOrDefault()).Replace("-", "_");
                 item.BitOrderID = form.BitOrder ?? 0;
                 item.ByteOrderID = form.ByteOrder ?? 0;
                 item.OrderID = form.GenBitOrder ?? 0;
@@ -213,6 +219,7 @@ namespace PackageList
                 item.Enable = enable;
                 item.GroupName = groupName;
                 item.Credit = form.Credit ?? 0;
+                item.CreditDetails = form.CreditDetail ?? "";
                 return item;
             }
             else
@@ -251,6 +258,7 @@ namespace PackageList
                 item.Enable = enable;
                 item.GroupName = groupName;
                 item.Credit = form.Credit ?? 0;
+                item.CreditDetails = form.CreditDetail ?? "";
                 return item;
             }
             else

@@ -63,8 +63,9 @@ namespace PackageList.Tests
         {
             var packageList = new PackageList(Server) { ZedFullPacks = new List<Package>() };
 
-            Assert.Equal("ENGINE|2|1|1|PC1|PACKAGE|PASSIVE|NOGROUP|5|", Describe(packageList.GetZedFullPackage("ENGINE", 2, 1)));
+            Assert.Equal("ENGINE|2|1|1|PC1|PACKAGE|PASSIVE|IMMO_OFF|5|", Describe(packageList.GetZedFullPackage("ENGINE", 2, 1)));
             Assert.Equal("ENGINE|4|3|2||CREDIT|ACTIVE|NOGROUP|0|", Describe(packageList.GetZedFullPackage(2)));
+            Assert.Equal("IMMO_OFF", packageList.GetZedFullPackage(1).GroupName);
             Assert.Null(packageList.GetZedFullPackage("ENGINE", 2, 3));
             Assert.Null(packageList.GetZedFullPackage(9));
         }
@@ -98,8 +99,8 @@ namespace PackageList.Tests
         {
             var packageList = new PackageList(Server);
 
-            Assert.Equal("ENGINE|2|1|7|PP1|PACKAGE|ACTIVE|NOGROUP|3|", Describe(packageList.GetZedFullPlusPackage("ENGINE", 2, 1)));
-            Assert.Equal("PP1", packageList.GetZedFullPlusPackage(7).PackageCode);
+            Assert.Equal("ENGINE|2|1|7|PP1|PACKAGE|ACTIVE|NOGROUP|3|3 credits a key", Describe(packageList.GetZedFullPlusPackage("ENGINE", 2, 1)));
+            Assert.Equal("ENGINE|2|1|7|PP1|PACKAGE|ACTIVE|NOGROUP|3|3 credits a key", Describe(packageList.GetZedFullPlusPackage(7)));
             Assert.Null(packageList.GetZedFullPlusPackage(9));
 
             packageList.GetZedFullPlusPacks();
