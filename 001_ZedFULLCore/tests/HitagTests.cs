@@ -56,7 +56,8 @@ namespace ZedFULL.Core.Tests
             Assert.True(result.IsSuccess, result.Message);
             Assert.Equal(512, eeprom.DataBytes.Length);
             Assert.Equal(new byte[] { 2, 3 }, new[] { eeprom.DataBytes[510], eeprom.DataBytes[511] });
-            Assert.Same(source, raised.NewData);
+            Assert.Same(eeprom.DataBytes, raised.NewData);
+            Assert.Equal(new byte[2], new[] { raised.OldData[510], raised.OldData[511] });
         }
 
         [Fact]

@@ -61,6 +61,11 @@ namespace ZedFULL.Core.Tests
             Assert.Equal("19181B1A1D1C1F1E", megamos.Bank1);
             Assert.Equal("21202322", megamos.Bank2);
             Assert.Equal("000102030405060708090A0B0C0D0E0F", megamos.TransponderBaseData);
+
+            var moved = new Megamos8E();
+            moved.Megamos8EDataSet(Image(40), 4, 0, 36);
+            Assert.Equal("1B1A1918", moved.Id);
+            Assert.Equal("25242726", moved.Bank2);
         }
 
         [Fact]
@@ -86,12 +91,12 @@ namespace ZedFULL.Core.Tests
 
             var tooLong = megamos.Megamos8EDataSet(new byte[600], 0, 0, 513);
             var pastSource = megamos.Megamos8EDataSet(new byte[40], 10, 0, 31);
-            var shortImage = megamos.Megamos8EDataSet(new byte[20], 0, 0, 20);
+            var pastImage = megamos.Megamos8EDataSet(new byte[20], 0, 500, 20);
 
             Assert.Equal("Data Uzunluğu Uyuşmazlığı", tooLong.Message);
             Assert.Equal("Data Uzunluğu Uyuşmazlığı", pastSource.Message);
-            Assert.False(tooLong.IsSuccess || pastSource.IsSuccess || shortImage.IsSuccess);
-            Assert.NotEqual("", shortImage.Message);
+            Assert.False(tooLong.IsSuccess || pastSource.IsSuccess || pastImage.IsSuccess);
+            Assert.NotEqual("", pastImage.Message);
         }
 
         [Fact]
@@ -109,6 +114,10 @@ namespace ZedFULL.Core.Tests
             Assert.Equal(new byte[] { 7, 8, 0xEE, 31 }, new[] { pcf.Pac, pcf.Bwp, pcf.Rfb, pcf.Rlb });
             Assert.Equal("000102030405060708090A0B0C0D0E0F", pcf.TransponderBaseData);
             Assert.False(past.IsSuccess);
+
+            var moved = new Pcf7935();
+            moved.PcfDataSet(Image(40), 4, 0, 32);
+            Assert.Equal(new byte[] { 11, 12, 34, 35 }, new[] { moved.Pac, moved.Bwp, moved.Rfb, moved.Rlb });
         }
     }
 }

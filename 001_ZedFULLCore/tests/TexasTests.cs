@@ -80,7 +80,13 @@ namespace ZedFULL.Core.Tests
             Assert.Equal("99", texas.Page9);
             Assert.Equal("0122333333330404040404", texas.TransponderBaseData);
             Assert.Equal(new[] { "Mode80BitBasic:1234" }, seen);
-            Assert.False(new Texas4D80Bit().Texas4D80BitDataSet(1, "11").IsSuccess);
+            var shortData = new Texas4D80Bit();
+            shortData.TransponderDataSet("01");
+            Assert.False(shortData.Texas4D80BitDataSet(3, "33333333").IsSuccess);
+
+            var fresh = new Texas4D80Bit();
+            Assert.True(fresh.Dst4DDataSet(4, "4444444444").IsSuccess);
+            Assert.Equal("0000000000004444444444", fresh.TransponderBaseData);
         }
 
         [Fact]

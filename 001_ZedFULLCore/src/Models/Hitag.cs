@@ -189,15 +189,15 @@ namespace ZedFULL.Core.Models
                     result.Message = "Data Uzunluğu Uyuşmazlığı";
                     return result;
                 }
-                byte[] oldBytes = DataBytes;
-                byte[] newBytes = value;
+                byte[] oldBytes = (byte[])DataBytes.Clone();
+                byte[] newBytes = DataBytes;
                 Array.Copy(value, sFirst, DataBytes, dFirst, count);
                 result.Message = "Hitag Eeprom Datası Değiştirildi";
                 result.IsSuccess = true;
                 if (EepromDataChanged == null) return result;
                 // This is a reference comparison: the event is skipped only when value is the same
                 // array as DataBytes.
-                if (oldBytes == newBytes) return result;
+                if (value == newBytes) return result;
 
                 var args = new HitagEepromChangedEventArgs(oldBytes, newBytes);
                 EepromDataChanged(this, args);

@@ -35,30 +35,30 @@ namespace ZedFULL.Core.Models
             try
             {
                 Array.Copy(value, sFirst, EepromData, dFirst, count);
-                TransponderDataSet(Casts.ByteArray2HexString(value, 0, 16));
+                TransponderDataSet(Casts.ByteArray2HexString(EepromData, 0, 16));
 
                 // The ID is bytes 20..23 in reverse order. Example: 12 34 56 78 gives "78563412".
-                Id = value[23].ToString("X2") + value[22].ToString("X2") +
-                     value[21].ToString("X2") + value[20].ToString("X2");
+                Id = EepromData[23].ToString("X2") + EepromData[22].ToString("X2") +
+                     EepromData[21].ToString("X2") + EepromData[20].ToString("X2");
 
                 // Each bank swaps the bytes inside every 16-bit pair: bytes 00 01 become "0100".
                 // Bank0 covers bytes 0..15, Bank1 covers 24..31 and Bank2 covers 32..35.
-                Bank0 = value[1].ToString("X2") + value[0].ToString("X2") +
-                        value[3].ToString("X2") + value[2].ToString("X2") +
-                        value[5].ToString("X2") + value[4].ToString("X2") +
-                        value[7].ToString("X2") + value[6].ToString("X2") +
-                        value[9].ToString("X2") + value[8].ToString("X2") +
-                        value[11].ToString("X2") + value[10].ToString("X2") +
-                        value[13].ToString("X2") + value[12].ToString("X2") +
-                        value[15].ToString("X2") + value[14].ToString("X2");
+                Bank0 = EepromData[1].ToString("X2") + EepromData[0].ToString("X2") +
+                        EepromData[3].ToString("X2") + EepromData[2].ToString("X2") +
+                        EepromData[5].ToString("X2") + EepromData[4].ToString("X2") +
+                        EepromData[7].ToString("X2") + EepromData[6].ToString("X2") +
+                        EepromData[9].ToString("X2") + EepromData[8].ToString("X2") +
+                        EepromData[11].ToString("X2") + EepromData[10].ToString("X2") +
+                        EepromData[13].ToString("X2") + EepromData[12].ToString("X2") +
+                        EepromData[15].ToString("X2") + EepromData[14].ToString("X2");
 
-                Bank1 = value[25].ToString("X2") + value[24].ToString("X2") +
-                        value[27].ToString("X2") + value[26].ToString("X2") +
-                        value[29].ToString("X2") + value[28].ToString("X2") +
-                        value[31].ToString("X2") + value[30].ToString("X2");
+                Bank1 = EepromData[25].ToString("X2") + EepromData[24].ToString("X2") +
+                        EepromData[27].ToString("X2") + EepromData[26].ToString("X2") +
+                        EepromData[29].ToString("X2") + EepromData[28].ToString("X2") +
+                        EepromData[31].ToString("X2") + EepromData[30].ToString("X2");
 
-                Bank2 = value[33].ToString("X2") + value[32].ToString("X2") +
-                        value[35].ToString("X2") + value[34].ToString("X2");
+                Bank2 = EepromData[33].ToString("X2") + EepromData[32].ToString("X2") +
+                        EepromData[35].ToString("X2") + EepromData[34].ToString("X2");
 
                 result.Message = "Megamos 8E Eeprom Datası Değiştirildi";
                 result.IsSuccess = true;

@@ -22,9 +22,8 @@ namespace ZedFULL.Core.Models
         public byte Rlb { get; private set; }
 
         /// <summary>
-        /// Copies count bytes into PcfData, then decodes from the source array at absolute offsets,
-        /// so value needs at least 32 bytes whatever sFirst is. Index or length errors are caught
-        /// and returned in Message.
+        /// Copies count bytes into PcfData, then decodes the fields from PcfData itself, so they
+        /// match the stored image. Index or length errors are caught and returned in Message.
         /// </summary>
         public CoreResult PcfDataSet(byte[] value, int sFirst, int dFirst, int count)
         {
@@ -33,11 +32,11 @@ namespace ZedFULL.Core.Models
             try
             {
                 Array.Copy(value, sFirst, PcfData, dFirst, count);
-                TransponderDataSet(Casts.ByteArray2HexString(value, 0, 16));
-                Pac = value[7];
-                Bwp = value[8];
-                Rfb = value[30];
-                Rlb = value[31];
+                TransponderDataSet(Casts.ByteArray2HexString(PcfData, 0, 16));
+                Pac = PcfData[7];
+                Bwp = PcfData[8];
+                Rfb = PcfData[30];
+                Rlb = PcfData[31];
 
                 result.Message = "Pcf Data Değiştirildi";
                 result.IsSuccess = true;

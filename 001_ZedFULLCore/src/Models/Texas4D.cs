@@ -97,6 +97,7 @@ namespace ZedFULL.Core.Models
             }
             catch (Exception ex)
             {
+                result.Message = ex.Message;
                 return result;
             }
         }

@@ -67,15 +67,15 @@ namespace ZedFULL.Core.Models
 
         /// <summary>
         /// The defaults fix each page's width. Pages 1 to 4 total 22 characters, which the
-        /// offset-based edits rely on. Mode starts at Mode40Bit, not the mode that "0000" would
-        /// give.
+        /// offset-based edits rely on, and are stored combined from the start. Mode starts at
+        /// Mode40Bit, not the mode that "0000" would give.
         /// </summary>
         public Texas4D80Bit()
         {
             Page1 = "00";
             Page2 = "00";                      
             Page3 = "00000000";                
-            Page4 = "00000000000000000000";    
+            Page4 = "0000000000";              
             Page6 = "0000000000";              
             Page7 = "0000000000";              
             Page8 = "0000000000";              
@@ -86,6 +86,7 @@ namespace ZedFULL.Core.Models
             Page29 = "00";                     
             _page30 = "0000";                 
             Mode80Bit = TexasDst80BitMode.Mode40Bit;
+            TransponderDataSet(Page1 + Page2 + Page3 + Page4);
         }
 
         /// <summary>
@@ -319,6 +320,7 @@ namespace ZedFULL.Core.Models
             }
             catch (Exception ex)
             {
+                result.Message = ex.Message;
                 return result;
             }
         }

@@ -11,8 +11,8 @@ namespace ZedFULL.Core.Models
         public event TransponderDataChangedHandler TransponderDataChanged;
         public string TransponderBaseData { get; private set; }
         /// <summary>
-        /// The value is stored before the event fires, so a handler sees the new data even if the
-        /// handler throws, and the call still reports success.
+        /// The value is stored before the event fires, so a handler sees the new data. A handler
+        /// that throws makes the call report failure with the exception message.
         /// </summary>
         public CoreResult TransponderDataSet(string value)
         {
@@ -33,6 +33,8 @@ namespace ZedFULL.Core.Models
             }
             catch (Exception ex)
             {
+                result.IsSuccess = false;
+                result.Message = ex.Message;
                 return result;
             }
             return result;
