@@ -3,7 +3,7 @@ using System.Globalization;
 using ZedFULL.Core.Models;
 
 // Decodes a transponder image given as hex (at least 36 bytes) with the ZedFULL.Core models.
-// Usage: mono ZedFULLCore.Example.exe 4D494B52...
+// Usage: mono ZedFULL.Core.Example.exe 4D494B52...
 class Program
 {
     static void Main(string[] args)
@@ -11,7 +11,7 @@ class Program
         string hex = args.Length == 1 ? args[0] : "";
         if (hex.Length < 72 || hex.Length % 2 != 0)
         {
-            Console.WriteLine("usage: ZedFULLCore.Example.exe <image as hex, at least 36 bytes>");
+            Console.WriteLine("usage: ZedFULL.Core.Example.exe <image as hex, at least 36 bytes>");
             return;
         }
         var image = new byte[hex.Length / 2];
