@@ -29,7 +29,7 @@ class Program
             result.Message, pcf.Pac, pcf.Bwp, pcf.Rfb, pcf.Rlb);
 
         var pages = new string[8];
-        for (int i = 0; i < 8; i++)
+        for (int i = 0; i < pages.Length; i++)
             pages[i] = hex.Substring(8 * i, 8).ToUpperInvariant();
         var hitag = new Hitag(pages[0], pages[1], pages[2], pages[3], pages[4], pages[5], pages[6], pages[7]);
         Console.WriteLine("Hitag: SecretKey {0} Page3 {1}", hitag.SecretKey, hitag.Page3);

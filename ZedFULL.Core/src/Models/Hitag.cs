@@ -190,16 +190,15 @@ namespace ZedFULL.Core.Models
                     return result;
                 }
                 byte[] oldBytes = (byte[])DataBytes.Clone();
-                byte[] newBytes = DataBytes;
                 Array.Copy(value, sFirst, DataBytes, dFirst, count);
                 result.Message = "Hitag Eeprom Datası Değiştirildi";
                 result.IsSuccess = true;
                 if (EepromDataChanged == null) return result;
                 // This is a reference comparison: the event is skipped only when value is the same
                 // array as DataBytes.
-                if (value == newBytes) return result;
+                if (value == DataBytes) return result;
 
-                var args = new HitagEepromChangedEventArgs(oldBytes, newBytes);
+                var args = new HitagEepromChangedEventArgs(oldBytes, DataBytes);
                 EepromDataChanged(this, args);
             }
             catch (Exception ex) { result.Message = ex.Message; }
@@ -244,8 +243,7 @@ namespace ZedFULL.Core.Models
          User2 = new byte[4];
          User3 = new byte[4];
          User4 = new byte[4];
-         var secretKey=new byte[6];
-         SecretKey = secretKey;
+         SecretKey = new byte[6];
          Hitag3Segments = new List<Hitag3Segment>();
       }
 
@@ -274,7 +272,7 @@ namespace ZedFULL.Core.Models
        public Hitag3Blok()
        {
            BlokPages=new Hitag3Page[8];
-           for (int i = 0; i < 8; i++)
+           for (int i = 0; i < BlokPages.Length; i++)
            {
                BlokPages[i] = new Hitag3Page();
            }

@@ -9,10 +9,10 @@ namespace ZedFULL.Core.Models
     {
         public string OldSecret { get; set; }
         public string NewSecret { get; set; }
-        public HitagSecretKeyChangedEventArgs(string oldSecret, string newScret)
+        public HitagSecretKeyChangedEventArgs(string oldSecret, string newSecret)
         {
             this.OldSecret = oldSecret;
-            this.NewSecret = newScret;
+            this.NewSecret = newSecret;
         }
 
     }

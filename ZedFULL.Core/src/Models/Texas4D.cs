@@ -31,11 +31,10 @@ namespace ZedFULL.Core.Models
             set
             {
                 var oldValue = _modes;
-                var newValue = value;
                 _modes = value;
                 if (Eh2ModeChanged == null) return;
                 if (oldValue == value) return;
-                var eventArgs = new Texas4DEh2ModeChangedEventArgs(oldValue, newValue);
+                var eventArgs = new Texas4DEh2ModeChangedEventArgs(oldValue, value);
                 Eh2ModeChanged(this, eventArgs);
             }
         }
@@ -89,8 +88,7 @@ namespace ZedFULL.Core.Models
                 }
                 // Any page number other than 1 to 4 leaves the string unchanged but still goes
                 // through TransponderDataSet, which raises the change event.
-                var question = TransponderDataSet(newData);
-                if (!question.IsSuccess) return result;
+                if (!TransponderDataSet(newData).IsSuccess) return result;
                 result.IsSuccess = true;
                 result.Message = "4D Data Değiştirildi";
                 return result;
@@ -114,13 +112,12 @@ namespace ZedFULL.Core.Models
                 Page2 = page2;
                 Page3 = page3;
                 Page4 = page4;
-                var question = TransponderDataSet(page1 + page2 + page3 + page4);
-                if (!question.IsSuccess) return result;
+                if (!TransponderDataSet(page1 + page2 + page3 + page4).IsSuccess) return result;
                 result.IsSuccess = true;
                 result.Message = "4D Data Değiştirildi";
                 return result;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return result;
             }
@@ -135,11 +132,11 @@ namespace ZedFULL.Core.Models
             try
             {
                 PageLockInfo = lockInfo;
-                var question = TransponderDataSet(Page1 + Page2 + Page3 + Page4);
+                TransponderDataSet(Page1 + Page2 + Page3 + Page4);
                 result.IsSuccess = true;
                 result.Message = "4D Lock Info Değiştirildi";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return result;
             }

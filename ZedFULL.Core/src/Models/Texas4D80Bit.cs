@@ -115,7 +115,7 @@ namespace ZedFULL.Core.Models
                 result.IsSuccess = true;
                 result.Message = "DST 4D 80Bit Stored Data Set Success";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return result;
             }
@@ -210,7 +210,7 @@ namespace ZedFULL.Core.Models
                 result.IsSuccess = true;
                 result.Message = "4D Lock Info Değiştirildi";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return result;
             }
@@ -229,7 +229,7 @@ namespace ZedFULL.Core.Models
                 result.IsSuccess = true;
                 result.Message = "4D Lock Info Değiştirildi";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return result;
             }
@@ -312,8 +312,7 @@ namespace ZedFULL.Core.Models
                     case 5:
                         break;
                 }
-                var question = TransponderDataSet(newData);
-                if (!question.IsSuccess) return result;
+                if (!TransponderDataSet(newData).IsSuccess) return result;
                 result.IsSuccess = true;
                 result.Message = "4D Data Değiştirildi";
                 return result;

@@ -20,14 +20,13 @@ namespace ZedFULL.Core.Models
             try
             {
                 var oldData = this.TransponderBaseData;
-                var newData = value;
                 TransponderBaseData = value;
                 result.IsSuccess = true;
                 result.Message = "Transponder Data Set Success, But TransponderDataChanged Event Not Started";
                 // Without subscribers the data is still stored and the result is a success, with a
                 // message noting that no event ran.
                 if (TransponderDataChanged == null) return result;
-                var eventArgs = new TransponderDataChangedEventArgs(oldData, newData);
+                var eventArgs = new TransponderDataChangedEventArgs(oldData, value);
                 TransponderDataChanged(this, eventArgs);
                 result.Message = "Transponder Data Set Success";
             }
