@@ -21,9 +21,9 @@ namespace PackageList
             // The connection string must be set before the first query, because LINQ to SQL opens
             // the connection only when a query runs. The login comes from the settings; the builder
             // takes serverIp as the data source alone.
-            var connection = new SqlConnectionStringBuilder(Properties.Settings.Default.MELSAREL_AutomationConnectionString);
-            connection.DataSource = serverIp;
-            dtClass.Connection.ConnectionString = connection.ConnectionString;
+            var builder = new SqlConnectionStringBuilder(Properties.Settings.Default.MELSAREL_AutomationConnectionString);
+            builder.DataSource = serverIp;
+            dtClass.Connection.ConnectionString = builder.ConnectionString;
             dtClass.GetChangeSet();
         }
 
@@ -33,35 +33,35 @@ namespace PackageList
             Package item;
             // ToList reads every row first, so the per-row group query does not run while this
             // reader is still open on the same connection.
-            foreach (var forms in dtClass.Package_Forms.ToList())
+            foreach (var form in dtClass.Package_Forms.ToList())
             {
                 string status = "CREDIT";
                 string groupName = "NOGROUP";
                 string enable = "ACTIVE";
 
                 // A null IsCreditOrLifs compares unequal to false, so the entry stays CREDIT.
-                if (forms.IsCreditOrLifs == false) status = "PACKAGE";
+                if (form.IsCreditOrLifs == false) status = "PACKAGE";
                 // Checked after the credit flag so STANDARD wins. For example, IsCreditOrLifs
                 // false and IsStandard true gives STANDARD, not PACKAGE.
-                if (forms.IsStandard == true) status = "STANDARD";
+                if (form.IsStandard == true) status = "STANDARD";
                 // Only an explicit false gives PASSIVE; a null Enable stays ACTIVE.
-                if (forms.Enable == false) enable = "PASSIVE";
+                if (form.Enable == false) enable = "PASSIVE";
                 // A null or non-positive group id keeps NOGROUP. Hyphens in the group code become
                 // underscores, so "A-B" turns into "A_B". An id with no group row gives "" here,
                 // not NOGROUP.
-                if (forms.PackageGroupID > 0) groupName = GetNameOfPackageGroup(forms.PackageGroupID.GetValueOrDefault()).Replace("-", "_");
+                if (form.PackageGroupID > 0) groupName = GetNameOfPackageGroup(form.PackageGroupID.GetValueOrDefault()).Replace("-", "_");
 
                 item = new Package();
                 // Null database columns become 0 or "", so callers never see null fields.
-                item.BitOrderID = forms.BitOrder ?? 0;
-                item.ByteOrderID = forms.ByteOrder ?? 0;
-                item.OrderID = forms.GenBitOrder ?? 0;
-                item.PackageCode = forms.PackageCode ?? "";
-                item.ModuleName = forms.ModuleName ?? "";
+                item.BitOrderID = form.BitOrder ?? 0;
+                item.ByteOrderID = form.ByteOrder ?? 0;
+                item.OrderID = form.GenBitOrder ?? 0;
+                item.PackageCode = form.PackageCode ?? "";
+                item.ModuleName = form.ModuleName ?? "";
                 item.Status = status;
                 item.Enable = enable;
                 item.GroupName = groupName;
-                item.Credit = forms.Credit ?? 0;
+                item.Credit = form.Credit ?? 0;
                 Packs.Add(item);
             }
             return Packs;
@@ -164,27 +164,27 @@ namespace PackageList
         {
             List<Package> Packs = new List<Package>();
             Package item;
-            foreach (var forms in dtClass.Package_Form_Plus.ToList())
+            foreach (var form in dtClass.Package_Form_Plus.ToList())
             {
                 string status = "CREDIT";
                 string groupName = "NOGROUP";
                 string enable = "ACTIVE";
 
-                if (forms.IsCreditOrLifs == false) status = "PACKAGE";
-                if (forms.IsStandard == true) status = "STANDARD";
-                if (forms.Enable == false) enable = "PASSIVE";
+                if (form.IsCreditOrLifs == false) status = "PACKAGE";
+                if (form.IsStandard == true) status = "STANDARD";
+                if (form.Enable == false) enable = "PASSIVE";
 
                 item = new Package();
-                item.BitOrderID = forms.BitOrder ?? 0;
-                item.ByteOrderID = forms.ByteOrder ?? 0;
-                item.OrderID = forms.GenBitOrder ?? 0;
-                item.PackageCode = forms.PackageCode ?? "";
-                item.ModuleName = forms.ModuleName ?? "";
+                item.BitOrderID = form.BitOrder ?? 0;
+                item.ByteOrderID = form.ByteOrder ?? 0;
+                item.OrderID = form.GenBitOrder ?? 0;
+                item.PackageCode = form.PackageCode ?? "";
+                item.ModuleName = form.ModuleName ?? "";
                 item.Status = status;
                 item.Enable = enable;
                 item.GroupName = groupName;
-                item.Credit = forms.Credit ?? 0;
-                item.CreditDetails = forms.CreditDetail ?? "";
+                item.Credit = form.Credit ?? 0;
+                item.CreditDetails = form.CreditDetail ?? "";
                 Packs.Add(item);
             }
             // Caches the result, so later GetZedFullPlusPackage calls search this list instead of
@@ -276,12 +276,11 @@ namespace PackageList
         /// </summary>
         private string GetNameOfPackageGroup(int groupID)
         {
-            string str = "";
             var res = dtClass.Package_Groups.Where(p => p.GroupID == groupID);
             if (res.Count() > 0)
                 return res.First().GroupCode;
             else
-                return str;
+                return "";
         }
 
 
